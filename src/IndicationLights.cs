@@ -1,0 +1,210 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Blinks turn and hazard lights with their button sprites every 0.3 s and loops the indicator
+/// sound while any of them is on.
+/// </summary>
+public class IndicationLights : MonoBehaviour {
+	
+	public GameObject RightIndicationLightsObj;
+	public GameObject LeftIndicationLightsObj;
+	
+	bool BoolRightIndicationLights;
+	bool BoolLeftIndicationLights;
+	bool BoolDoubleIndicationLights;
+	
+	bool BoolTEMPRightIndicationLights;
+	bool BoolTEMPLeftIndicationLights;
+	bool BoolTEMP_DOUBLEIndicationLights;
+
+	bool FirstBool,SecondBool;
+	bool FirstRightBool,SecondRightBool;
+	bool FirstLeftBool,SecondLeftBool;
+
+	float timer;
+	//for indicators button images
+	private Image imageLeftIndicator;
+	private Image imageRightIndicator;
+	private Image imageHeadLightsSwitch;
+	//indicator button images for left 
+	public Sprite myFirstLeftImage;
+	public Sprite mySecondLeftImage;
+	//indicator button images for right
+	public Sprite FirstRightImage;
+	public Sprite SecondRightImage;
+	//indicator sound
+	public AudioSource DoubleIndicatorsAudio;
+
+	void Start () 
+	{
+        // Replaces the Inspector value with this object's AudioSource, so one must be on the same
+        // GameObject.
+        DoubleIndicatorsAudio = GetComponent<AudioSource>();
+        DoubleIndicatorsAudio.Stop();
+		
+		RightIndicationLightsObj.SetActive(false);
+		LeftIndicationLightsObj.SetActive(false);
+		
+		BoolRightIndicationLights = false;
+		BoolTEMPRightIndicationLights = false;
+		BoolTEMP_DOUBLEIndicationLights = false;
+		BoolLeftIndicationLights = false;
+		BoolTEMPLeftIndicationLights = false;
+		
+
+
+		FirstBool = false;
+		SecondBool = false;
+
+		FirstLeftBool = false;
+		SecondLeftBool = false;
+
+		FirstRightBool = false;
+		SecondRightBool = false;
+
+		timer = 0;
+
+		//for indicater button
+		imageLeftIndicator = GameObject.Find("ButtonLeftIndication").GetComponent<Image>();
+		imageLeftIndicator.sprite = myFirstLeftImage;
+		//for right signal button
+		imageRightIndicator = GameObject.Find("ButtonRightIndication").GetComponent<Image>();
+		imageLeftIndicator.sprite = myFirstLeftImage ;
+		
+	}
+	
+	void Update () 
+	{
+        // Enabling the source every frame is needed because it gets disabled whenever all
+        // indicators are off.
+        if (FirstBool || FirstRightBool || FirstLeftBool)
+        {
+            DoubleIndicatorsAudio.enabled = true;
+            if (!DoubleIndicatorsAudio.isPlaying)
+            {
+                DoubleIndicatorsAudio.Play();
+
+            }
+        }
+        else
+        {
+            DoubleIndicatorsAudio.enabled = false;
+            DoubleIndicatorsAudio.Stop();
+
+        }
+
+		// Hazards take priority: while FirstBool is set the single-side flags are ignored and both
+		// sides blink together.
+		if (FirstBool) 
+		{
+			// One shared timer drives every mode, so each button press resets it to start a fresh
+			// 0.3 s phase.
+			timer+=Time.deltaTime;
+			
+			if(timer>0.3)
+			{
+				SecondBool =! SecondBool;
+				
+				if(SecondBool)
+				{
+					LeftIndicationLightsObj.SetActive(true);
+					RightIndicationLightsObj.SetActive(true);
+					imageRightIndicator.sprite = SecondRightImage;
+					imageLeftIndicator.sprite = mySecondLeftImage;
+				}
+				else
+				{
+					LeftIndicationLightsObj.SetActive(false);
+					RightIndicationLightsObj.SetActive(false);
+					imageRightIndicator.sprite = FirstRightImage;
+					imageLeftIndicator.sprite = myFirstLeftImage;
+				}
+				timer = 0;
+			}
+		}
+		else if(!FirstBool)
+		{
+			if(FirstRightBool)
+			{
+				timer += Time.deltaTime;
+				if(timer > 0.3)
+				{
+					SecondRightBool = !SecondRightBool;
+					if(SecondRightBool)
+					{
+						RightIndicationLightsObj.SetActive(true);
+						imageRightIndicator.sprite = SecondRightImage;
+					}
+					else
+					{
+						RightIndicationLightsObj.SetActive(false);
+						imageRightIndicator.sprite = FirstRightImage;
+					}
+					timer = 0;
+				}
+			}
+			else
+			{
+				RightIndicationLightsObj.SetActive(false);
+				imageRightIndicator.sprite = FirstRightImage;
+			}
+			
+			if(FirstLeftBool)
+			{
+				timer += Time.deltaTime;
+				if(timer > 0.3)
+				{
+					SecondLeftBool = !SecondLeftBool;
+					if(SecondLeftBool)
+					{
+						LeftIndicationLightsObj.SetActive(true);
+						imageLeftIndicator.sprite = mySecondLeftImage;
+					}
+					else
+					{
+						LeftIndicationLightsObj.SetActive(false);
+						imageLeftIndicator.sprite = myFirstLeftImage;
+					}
+					timer = 0;
+				}
+			}
+			else
+			{
+				LeftIndicationLightsObj.SetActive(false);
+				imageLeftIndicator.sprite = myFirstLeftImage;
+			}
+		}	
+	}
+	
+	void FixedUpdate()
+	{
+		
+	}
+	
+	/// <summary>
+	/// Each toggle clears the other modes, so only one of hazard, left or right is ever active.
+	/// </summary>
+	public void DoubleIndications()
+	{
+		FirstBool = !FirstBool;
+		FirstRightBool = false;
+		FirstLeftBool = false;
+		timer = 0;
+		
+	}
+	
+	public void RightIndication()
+	{
+		FirstRightBool = !FirstRightBool;
+		FirstLeftBool = false;
+		timer = 0;
+	}
+	
+	public void LeftIndication()
+	{
+		FirstLeftBool = !FirstLeftBool;
+		FirstRightBool = false;
+		timer = 0;
+	}
+}
