@@ -46,7 +46,7 @@ public static class Scenes
 			else if (type == typeof(Sprite) || type == typeof(AudioClip) || type == typeof(Material))
 				value = Activator.CreateInstance(type);
 			else if (type == typeof(Material[]))
-				value = new[] { new Material() };
+				value = new[] { new Material { name = field.Name } };
 			else if (type == typeof(GUISkin))
 				value = new GUISkin { customStyles = new[] { new GUIStyle(), new GUIStyle(), new GUIStyle() } };
 			if (value is UnityEngine.Object obj && obj.name == null)
