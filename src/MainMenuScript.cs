@@ -532,16 +532,16 @@ public class MainMenuScript : MonoBehaviour {
     {
         if (PlayerPrefs.GetString("Vibration") == "False")
         {
-            VibrationOffImage.SetActive(true);
-            VibrationONImage.SetActive(false);
+            VibrationOffImage.SetActive(false);
+            VibrationONImage.SetActive(true);
             
             PlayerPrefs.SetString("Vibration", "True");
             PlayerPrefs.Save();
         }
         else if (PlayerPrefs.GetString("Vibration") == "True")
         {
-            VibrationOffImage.SetActive(false);
-            VibrationONImage.SetActive(true);
+            VibrationOffImage.SetActive(true);
+            VibrationONImage.SetActive(false);
             
             PlayerPrefs.SetString("Vibration", "False");
             PlayerPrefs.Save();
