@@ -564,6 +564,16 @@ public class GameController : MonoBehaviour
 		}
 		
 		
+		// Scene 1 never fails on time. Elsewhere the timer is clamped at 0 before it is shown, so
+		// the display holds at 00:00:00 after failure.
+		if(Application.loadedLevel !=1)
+		{
+			if(timer <= 0f)
+			{
+				MissionFailed = true;
+				timer =0f;
+			}
+		}
 		// Level 1 DashBoard Showing Time and Distance
 		
 		minutes = (int) timer / 60;
@@ -580,16 +590,6 @@ public class GameController : MonoBehaviour
 			TimeShow.color=Color.red;
 		}
 		
-		// Scene 1 never fails on time. Elsewhere the timer is clamped at 0, so the display holds
-		// at 00:00:00 after failure.
-		if(Application.loadedLevel !=1)
-		{
-			if(timer <= 0f)
-			{
-				MissionFailed = true;
-				timer =0f;
-			}
-		}
 		//-------------- For Rewind
 		if(PlayerCheck.MissionFailed==true)
 		{

@@ -372,8 +372,8 @@ public class MenuTests : Play
 		var passenger = GameObject.Find("MenuPassenger3(Clone)");
 		Assert.True(passenger.transform.position == GameObject.Find("PassInsPoint3").transform.position);
 		var trigger = One<MenuPassTrigger>().gameObject;
-		trigger.SendMessage("OnTriggerEnter", walker.gameObject.AddComponent<BoxCollider>());
-		trigger.SendMessage("OnTriggerEnter", passenger.GetComponent<Collider>());
+		Enter(trigger, walker.gameObject);
+		Enter(trigger, passenger);
 		Host.Step(0.1f);
 		Assert.True(passenger == null);
 		Assert.True(walker.gameObject != null);
