@@ -42,20 +42,22 @@ static class Program
 		Say("Start", "scene " + Application.loadedLevel + " loaded, countdown " + hud.TimeShow.text);
 
 		var bus = level.gameObject;
-		Park(bus, 50);
+		bus.transform.position = new Vector3(0, 0, 50);
+		Scenes.Park(bus, "PickUpStop");
 		Run(1);
 		Say("Pick-up stop", Doors(level) + ", countdown " + hud.TimeShow.text);
 		var boarding = new[] { level.BusStopPsngr1, level.BusStopPsngr2, level.BusStopPsngr3, level.BusStopPsngr4, level.BusStopPsngr5 };
-		Walk(boarding, GameObject.Find("DropPoint1Stop1"));
+		Scenes.Walk(boarding, GameObject.Find("DropPoint1Stop1"));
 		bus.SendMessage("OnTriggerEnter", level.BusStopPsngr5.GetComponent<Collider>());
 		Run(3);
-		Say("Passengers", boarding.Length + " boarded, " + Shown(level.StaticPassengersBusStop1, "seated passengers") + ", " + Doors(level));
+		Say("Passengers", boarding.Length + " boarded, " + Shown(level.StaticPassengersBusStop1, "seated passengers") + ", " + Doors(level) + ", bus " + (bus.GetComponent<Rigidbody>().isKinematic ? "held" : "free to drive"));
 
-		Park(bus, 150);
+		bus.transform.position = new Vector3(0, 0, 150);
+		Scenes.Park(bus, "DropOffStop");
 		Run(1.5f);
 		Say("Drop-off stop", Doors(level) + ", " + Shown(level.BusStopDrop, "drop marker"));
 		var leaving = new[] { level.BusStop2Psngr1, level.BusStop2Psngr2, level.BusStop2Psngr3, level.BusStop2Psngr4, level.BusStop2Psngr5 };
-		Walk(leaving, GameObject.Find("DropPoint1Stop2"));
+		Scenes.Walk(leaving, GameObject.Find("DropPoint1Stop2"));
 		bus.SendMessage("OnTriggerExit", level.BusStop2Psngr5.GetComponent<Collider>());
 		Say("Passengers", leaving.Length + " got off");
 		Run(4);
@@ -91,35 +93,5 @@ static class Program
 	{
 		for (float t = 0; t < seconds - 0.001f; t += 0.1f)
 			Host.Step(0.1f);
-	}
-
-	/// <summary>Drives the bus into a stop: it enters the stop's four markers.</summary>
-	static void Park(GameObject bus, float z)
-	{
-		bus.transform.position = new Vector3(0, 0, z);
-		foreach (var marker in new[] { "", "2", "3", "4" })
-			bus.SendMessage("OnTriggerEnter", UnityEngine.Object.FindObjectsOfType<Collider>().First(c => c.gameObject.tag == "DoorOpeningCollider" + marker && Vector3.Distance(c.transform.position, bus.transform.position) < 10));
-	}
-
-	/// <summary>Steps frames until the passengers have walked to the door, touched its drop point
-	/// and walked on to their second target.</summary>
-	static void Walk(GameObject[] passengers, GameObject dropPoint)
-	{
-		var touched = new bool[passengers.Length];
-		for (int frame = 0; frame < 300; frame++)
-		{
-			Host.Step(0.1f);
-			for (int i = 0; i < passengers.Length; i++)
-			{
-				var move = passengers[i].GetComponent<CharacterMove>();
-				if (!touched[i] && passengers[i].transform.position == move.Target1.position)
-				{
-					touched[i] = true;
-					passengers[i].SendMessage("OnTriggerEnter", dropPoint.GetComponent<Collider>());
-				}
-			}
-			if (passengers.All(p => p.transform.position == p.GetComponent<CharacterMove>().Target2.position))
-				return;
-		}
 	}
 }

@@ -32,7 +32,7 @@ public static class Scenes
 	/// and sprites, clips and materials. Hidden fields are left empty, as the inspector leaves them.</summary>
 	public static T Wire<T>(T script, GameObject parent) where T : Component
 	{
-		foreach (var field in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
+		foreach (var field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
 			object current = field.GetValue(script);
 			if (field.IsDefined(typeof(HideInInspector)) || current is UnityEngine.Object set && set || current is Array array && array.Length > 0)
@@ -199,32 +199,67 @@ public static class Scenes
 			button.AddComponent<RCCUIController>();
 	}
 
-	/// <summary>Career level 1: the bus, the HUD, a pick-up stop at z 50 whose five passengers
-	/// board, and a drop-off stop at z 150 where five get off.</summary>
-	public static Level1 BuildLevel1()
+	/// <summary>A pick-up / drop-off level: the bus with the level script, the HUD, a pick-up stop at
+	/// z 50 whose passengers board, and a drop-off stop at z 150 where passengers get off.</summary>
+	public static T BuildLevel<T>(string pick, int picks, string drop, int drops) where T : MonoBehaviour
 	{
 		var canvas = Make("Canvas");
 		var bus = PlayerBus();
-		var level = bus.AddComponent<Level1>();
-		level.GameCtrlr = Hud(bus, canvas, 180);
-		level.MyRigidBusForHandBrake = bus.GetComponent<Rigidbody>();
+		var level = bus.AddComponent<T>();
+		Set(level, "GameCtrlr", Hud(bus, canvas, 300));
+		Set(level, "MyRigidBusForHandBrake", bus.GetComponent<Rigidbody>());
 		Stop("PickUpStop", 50);
 		Stop("DropOffStop", 150);
-		var pick = Passengers("BusStopPsngr", 5, 8, 48, Marker("DropPoint1Stop1", "DropPoint1", 2, 50).transform, 0, "LastPassenger");
-		level.BusStopPsngr1 = pick[0];
-		level.BusStopPsngr2 = pick[1];
-		level.BusStopPsngr3 = pick[2];
-		level.BusStopPsngr4 = pick[3];
-		level.BusStopPsngr5 = pick[4];
-		var drop = Passengers("BusStop2Psngr", 5, 0, 148, Marker("DropPoint1Stop2", "DropPoint1", 2, 150).transform, 8, "LastDropPassenger");
-		level.BusStop2Psngr1 = drop[0];
-		level.BusStop2Psngr2 = drop[1];
-		level.BusStop2Psngr3 = drop[2];
-		level.BusStop2Psngr4 = drop[3];
-		level.BusStop2Psngr5 = drop[4];
-		level.ArryGobGreenRects = Objects("GreenRect", 4, null);
+		var boarding = Passengers(pick, picks, 8, 48, Marker("DropPoint1Stop1", "DropPoint1", 2, 50).transform, 0, "LastPassenger");
+		var leaving = Passengers(drop, drops, 0, 148, Marker("DropPoint1Stop2", "DropPoint1", 2, 150).transform, 8, "LastDropPassenger");
+		for (int i = 0; i < picks; i++)
+			Set(level, pick + (i + 1), boarding[i]);
+		for (int i = 0; i < drops; i++)
+			Set(level, drop + (i + 1), leaving[i]);
+		Set(level, "ArryGobGreenRects", Objects("GreenRect", 4, null));
 		Wire(level, canvas);
-		Rcc(level.GasRcc, level.BrakeRcc, level.RightRcc, level.LeftRcc);
+		foreach (var button in new[] { "GasRcc", "BrakeRcc", "RightRcc", "LeftRcc" })
+			((GameObject)level.GetType().GetField(button).GetValue(level)).AddComponent<RCCUIController>();
 		return level;
+	}
+
+	public static void Set(object script, string field, object value)
+	{
+		script.GetType().GetField(field).SetValue(script, value);
+	}
+
+	public static Level1 BuildLevel1()
+	{
+		return BuildLevel<Level1>("BusStopPsngr", 5, "BusStop2Psngr", 5);
+	}
+
+	/// <summary>Drives the bus into a stop: it enters the stop's four markers (or the first few).</summary>
+	public static void Park(GameObject bus, string stop, int markers = 4)
+	{
+		for (int i = 1; i <= markers; i++)
+			bus.SendMessage("OnTriggerEnter", GameObject.Find(stop + i).GetComponent<Collider>());
+	}
+
+	/// <summary>Steps frames until the passengers have walked to their first target, touched the
+	/// drop point there (each time they come back onto it) and walked on to their second target.</summary>
+	public static void Walk(GameObject[] passengers, GameObject dropPoint)
+	{
+		var inside = new bool[passengers.Length];
+		for (int frame = 0; frame < 300; frame++)
+		{
+			Host.Step(0.1f);
+			bool arrived = true;
+			for (int i = 0; i < passengers.Length; i++)
+			{
+				var move = passengers[i].GetComponent<CharacterMove>();
+				bool touching = passengers[i].transform.position == move.Target1.position;
+				if (touching && !inside[i])
+					passengers[i].SendMessage("OnTriggerEnter", dropPoint.GetComponent<Collider>());
+				inside[i] = touching;
+				arrived &= passengers[i].transform.position == move.Target2.position;
+			}
+			if (arrived)
+				return;
+		}
 	}
 }

@@ -1224,9 +1224,9 @@ public class BusDoorsAnimation : MonoBehaviour
     }
 
     /// <summary>
-    /// Clearing all four flags makes the next Update take the driving branch, which unfreezes
-    /// nothing itself but keeps the doors closed; the bus is frozen again only after all four
-    /// triggers are re-entered.
+    /// Clearing all four flags makes the next Update take the driving branch, which keeps the
+    /// doors closed; the bus is released here and frozen again only after all four triggers are
+    /// re-entered.
     /// </summary>
     void CloseDoor()
     {        
@@ -1241,6 +1241,7 @@ public class BusDoorsAnimation : MonoBehaviour
         BusStandColliderBool2 = false;
         BusStandColliderBool3 = false;
         BusStandColliderBool4 = false;
+        gameObject.GetComponent<Rigidbody>().isKinematic = false;
     }
 
     void CamerasActiveDeactive()
@@ -1579,16 +1580,18 @@ public class BusDoorsAnimation : MonoBehaviour
     void Drop5BusStop8()
     {
         if (DropPassenger8A1 != null && DropPassenger8A2 != null && DropPassenger8A3 != null
-            && DropPassenger8A4 != null)
+            && DropPassenger8A4 != null && DropPassenger8A5 != null)
         {
             DropPassenger8A1.SetActive(true);
             DropPassenger8A2.SetActive(true);
             DropPassenger8A3.SetActive(true);
             DropPassenger8A4.SetActive(true);
+            DropPassenger8A5.SetActive(true);
             DropPassenger8A1.GetComponent<CharacterMove>().enabled = true;
             DropPassenger8A2.GetComponent<CharacterMove>().enabled = true;
             DropPassenger8A3.GetComponent<CharacterMove>().enabled = true;
             DropPassenger8A4.GetComponent<CharacterMove>().enabled = true;
+            DropPassenger8A5.GetComponent<CharacterMove>().enabled = true;
         }
     }
     void Pick3BusStop8()

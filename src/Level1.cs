@@ -317,6 +317,7 @@ public class Level1 : MonoBehaviour {
 		BusStandColliderBool2 = false;
 		BusStandColliderBool3 = false;
 		BusStandColliderBool4 = false;
+		gameObject.GetComponent<Rigidbody>().isKinematic = false;
 	}
 	void CamerasActiveDeactive(){
 		MainCamera.enabled = true;

@@ -482,6 +482,7 @@ public class Level2 : MonoBehaviour
 		BusStandColliderBool2 = false;
 		BusStandColliderBool3 = false;
 		BusStandColliderBool4 = false;
+		gameObject.GetComponent<Rigidbody>().isKinematic = false;
 	}
 
 	void CamerasActiveDeactive()

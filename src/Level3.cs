@@ -374,6 +374,7 @@ public class Level3 : MonoBehaviour
         BusStandColliderBool2 = false;
         BusStandColliderBool3 = false;
         BusStandColliderBool4 = false;
+        gameObject.GetComponent<Rigidbody>().isKinematic = false;
     }
     void CamerasActiveDeactive()
     {

@@ -321,6 +321,7 @@ public class Level4 : MonoBehaviour {
 		BusStandColliderBool2 = false;
 		BusStandColliderBool3 = false;
 		BusStandColliderBool4 = false;
+		gameObject.GetComponent<Rigidbody>().isKinematic = false;
 	}
 	void CamerasActiveDeactive()
 	{

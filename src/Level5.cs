@@ -326,6 +326,7 @@ public class Level5 : MonoBehaviour
         BusStandColliderBool2 = false;
         BusStandColliderBool3 = false;
         BusStandColliderBool4 = false;
+        gameObject.GetComponent<Rigidbody>().isKinematic = false;
     }
     void CamerasActiveDeactive()
     {

@@ -392,6 +392,7 @@ public class Level6 : MonoBehaviour
         BusStandColliderBool2 = false;
         BusStandColliderBool3 = false;
         BusStandColliderBool4 = false;
+        gameObject.GetComponent<Rigidbody>().isKinematic = false;
     }
 
     void CamerasActiveDeactive()
