@@ -13,7 +13,7 @@ static class Program
 		Console.SetError(TextWriter.Null);
 		Scenes.Register();
 		Application.LoadLevel(0);
-		Run(0.5f);
+		Scenes.Run(0.5f);
 		var menu = Find<MainMenuScript>();
 		Say("Main menu", Shown(menu.MainMenuPanel, "main panel"));
 		menu.BtnPlay();
@@ -36,7 +36,7 @@ static class Program
 		string saved = string.Join(", ", new[] { "Blue", "Red", "Coffee", "Green" }.Where(c => PlayerPrefs.GetInt("BusColor" + c) == 1));
 		Say("Bus colour", "saved " + saved + ", bus painted " + language.gobjPakBusMainBodyColorChange.GetComponent<MeshRenderer>().material);
 		menu.BtnStartLevelAfterColorSelection();
-		Run(1);
+		Scenes.Run(1);
 		var level = Find<Level1>();
 		var hud = Find<GameController>();
 		Say("Start", "scene " + Application.loadedLevel + " loaded, countdown " + hud.TimeShow.text);
@@ -44,27 +44,27 @@ static class Program
 		var bus = level.gameObject;
 		bus.transform.position = new Vector3(0, 0, 50);
 		Scenes.Park(bus, "PickUpStop");
-		Run(1);
+		Scenes.Run(1);
 		Say("Pick-up stop", Doors(level) + ", countdown " + hud.TimeShow.text);
 		var boarding = new[] { level.BusStopPsngr1, level.BusStopPsngr2, level.BusStopPsngr3, level.BusStopPsngr4, level.BusStopPsngr5 };
 		Scenes.Walk(boarding, GameObject.Find("DropPoint1Stop1"));
 		bus.SendMessage("OnTriggerEnter", level.BusStopPsngr5.GetComponent<Collider>());
-		Run(3);
+		Scenes.Run(3);
 		Say("Passengers", boarding.Length + " boarded, " + Shown(level.StaticPassengersBusStop1, "seated passengers") + ", " + Doors(level) + ", bus " + (bus.GetComponent<Rigidbody>().isKinematic ? "held" : "free to drive"));
 
 		bus.transform.position = new Vector3(0, 0, 150);
 		Scenes.Park(bus, "DropOffStop");
-		Run(1.5f);
+		Scenes.Run(1.5f);
 		Say("Drop-off stop", Doors(level) + ", " + Shown(level.BusStopDrop, "drop marker"));
 		var leaving = new[] { level.BusStop2Psngr1, level.BusStop2Psngr2, level.BusStop2Psngr3, level.BusStop2Psngr4, level.BusStop2Psngr5 };
 		Scenes.Walk(leaving, GameObject.Find("DropPoint1Stop2"));
 		bus.SendMessage("OnTriggerExit", level.BusStop2Psngr5.GetComponent<Collider>());
 		Say("Passengers", leaving.Length + " got off");
-		Run(4);
+		Scenes.Run(4);
 		Say("Level complete", Shown(hud.LevelCompleteDialogue, "level complete dialog") + ", saved UnlockedLevel3 = " + PlayerPrefs.GetInt("UnlockedLevel3") + ", UnlockedLevelCareer3 = " + PlayerPrefs.GetInt("UnlockedLevelCareer3"));
 
 		hud.Next();
-		Run(0.5f);
+		Scenes.Run(0.5f);
 		menu = Find<MainMenuScript>();
 		Say("Next", "scene " + Application.loadedLevel + ", " + Shown(menu.ModeSelectionPanel, "mode selection") + ", career level 2 " + (menu.Lock2.activeSelf ? "locked" : "unlocked"));
 	}
@@ -87,11 +87,5 @@ static class Program
 	static T Find<T>() where T : UnityEngine.Object
 	{
 		return UnityEngine.Object.FindObjectsOfType<T>().First();
-	}
-
-	static void Run(float seconds)
-	{
-		for (float t = 0; t < seconds - 0.001f; t += 0.1f)
-			Host.Step(0.1f);
 	}
 }

@@ -233,6 +233,13 @@ public static class Scenes
 		return BuildLevel<Level1>("BusStopPsngr", 5, "BusStop2Psngr", 5);
 	}
 
+	/// <summary>Steps frames of 0.1 s for the given seconds.</summary>
+	public static void Run(float seconds)
+	{
+		for (float t = 0; t < seconds - 0.001f; t += 0.1f)
+			Host.Step(0.1f);
+	}
+
 	/// <summary>Drives the bus into a stop: it enters the stop's four markers (or the first few).</summary>
 	public static void Park(GameObject bus, string stop, int markers = 4)
 	{

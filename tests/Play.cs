@@ -24,11 +24,9 @@ public abstract class Play
 		Host.Step(0.02f);
 	}
 
-	/// <summary>Steps frames of 0.1 s for the given seconds.</summary>
 	protected static void Run(float seconds)
 	{
-		for (float t = 0; t < seconds - 0.001f; t += 0.1f)
-			Host.Step(0.1f);
+		Scenes.Run(seconds);
 	}
 
 	protected static T One<T>() where T : UnityEngine.Object
