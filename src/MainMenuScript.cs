@@ -1185,6 +1185,10 @@ public class MainMenuScript : MonoBehaviour {
         {
             gobjModesPanel2.SetActive(false);
         }
+        if (gobjModesPanel1 != null)
+        {
+            gobjModesPanel1.SetActive(true);
+        }
         intShowModesMoreDown = 0;
     }
     public void BtnReverseChallengerSelectionBack()
@@ -1966,6 +1970,10 @@ public class MainMenuScript : MonoBehaviour {
     public void BtnRaceSelectionBack()
     {
         intShowModesMoreDown = 0;
+        if (gobjModesPanel1 != null)
+        {
+            gobjModesPanel1.SetActive(true);
+        }
         if (gobjPanelRaceModeLevelsSelection != null)
         {
             gobjPanelRaceModeLevelsSelection.SetActive(false);

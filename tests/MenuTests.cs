@@ -212,9 +212,15 @@ public class MenuTests : Play
 		menu.BtnRaceSelectionBack();
 		Assert.False(menu.gobjPanelRaceModeLevelsSelection.activeSelf);
 		Assert.True(menu.ModeSelectionPanel.activeSelf);
+		Assert.True(menu.gobjModesPanel1.activeSelf);
+		Assert.False(menu.gobjModesPanel2.activeSelf);
+		menu.BtnShowMoreModesDown();
 		menu.BtnModeSelectionBack();
 		Assert.True(menu.MainMenuPanel.activeSelf);
 		Assert.False(menu.ModeSelectionPanel.activeSelf);
+		menu.BtnPlay();
+		Assert.True(menu.gobjModesPanel1.activeSelf);
+		Assert.False(menu.gobjModesPanel2.activeSelf);
 	}
 
 	static void UnlockEverything()
