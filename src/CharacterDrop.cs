@@ -43,9 +43,9 @@ public class CharacterDrop : MonoBehaviour
 
 		if (counter == 0) {
 			if (BusDoorsAnimation.BoolPassengerDropClone) {
-				// Stays at 0 until Move runs, so each frame in those 2.5 seconds queues another
-				// Invoke.
-				Invoke ("Move", 2.5f);
+				// Stays at 0 until Move runs; Move is queued once so it cannot undo MoveInsideBus.
+				if (!IsInvoking ("Move"))
+					Invoke ("Move", 2.5f);
 			} else {
 				// With no drop clone the character parks at 2 and never moves.
 				counter = 2;

@@ -69,8 +69,9 @@ public class CharacterMove : MonoBehaviour
 			anim.SetBool ("WalkBool", true);
 			anim.SetBool ("IdleBool", false);
 
-			// Queued every frame until Move sets counter to 1, so several queued calls may land.
-			Invoke ("Move", 2.5f);
+			// Queued once; a second Move would undo a later switch to Target2.
+			if (!IsInvoking ("Move"))
+				Invoke ("Move", 2.5f);
 
 		}
 

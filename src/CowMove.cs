@@ -62,9 +62,8 @@ public class CowMove : MonoBehaviour
             _me.eulerAngles = new Vector3(0f, _me.eulerAngles.y, 0f);
         }
 
-        // Invoke is called every frame while counter is 0, so several Move calls may queue; each
-        // only sets counter to 1.
-        if (counter == 0)
+        // Move is queued once while counter is 0, so it cannot undo the switch at DropPoint1.
+        if (counter == 0 && !IsInvoking("Move"))
         {
             Invoke("Move", 0.5f);
         }

@@ -62,15 +62,15 @@ public class PassengerDrop : MonoBehaviour {
 
 		}
 
-		// Invoke is queued again on every frame spent in state 0, so Move fires repeatedly for a
-		// while after 2.5 s.
+		// Move is queued once, so it cannot pull the passenger back after DropPoint1.
 		if (counter == 0) {
 
 			if (BusDoorsAnimation.BoolPassengerClone) {
 				
 				anim.SetBool ("WalkBool", true);
 				anim.SetBool ("IdleBool", false);
-				Invoke ("Move", 2.5f);
+				if (!IsInvoking ("Move"))
+					Invoke ("Move", 2.5f);
 			} else {
 			
 				// Without the doors flag the passenger idles in state 2 and does not start

@@ -465,9 +465,13 @@ public class GameplayTests : Play
 		Assert.False(cow.enabled);
 		Honk();
 		Host.Step(0.1f);
-		Assert.True(cow.enabled && watch.GObjCow2.GetComponent<CowMove>().enabled);
+		var early = watch.GObjCow2.GetComponent<CowMove>();
+		Assert.True(cow.enabled && early.enabled);
+		Run(0.7f);
+		Enter(early.gameObject, Tagged("DropPoint1"));
 		Run(4);
 		Assert.True(cow.transform.position == cow.Target1.position);
+		Assert.True(early.transform.position == early.Target2.position);
 		Assert.True(cow.animation.GetComponent<Animation>().IsPlaying("walk"));
 		Enter(cow.gameObject, Tagged("DropPoint1"));
 		Run(3);

@@ -114,7 +114,7 @@ public class LevelTests : Play
 			Scenes.Stop("ThirdStop", 250);
 		});
 		Assert.True(level.BusStopRectanglesLevel9.activeSelf);
-		Run(3);
+		Run(5);
 		Assert.True(level.MalePick1Level9 == null);
 		Assert.False(One<GameController>().LevelCompleteDialogue.activeSelf);
 		Scenes.Park(level.gameObject, "ThirdStop");
@@ -261,7 +261,7 @@ public class LevelTests : Play
 		Scenes.Park(route.gameObject, "RouteStop0-");
 		Assert.True(BusDoorsAnimation.BoolPassengerClone);
 		var late = Dropper("Late");
-		Run(6);
+		Run(3.5f);
 		Assert.True(late.transform.position == target1.position);
 		Assert.True(early.transform.position == Vector3.zero);
 		Enter(late, Tagged("DropPoint1"));
@@ -294,7 +294,7 @@ public class LevelTests : Play
 		drop.Target1 = Scenes.Make("Target1").At(5, 0).transform;
 		drop.Target2 = Scenes.Make("Target2").At(5, 5).transform;
 		drop.speed = 10;
-		Run(6);
+		Run(3.5f);
 		Assert.True(walker.transform.position == drop.Target1.position);
 		Enter(walker, Tagged("DropPoint1"));
 		Run(0.9f);
@@ -336,9 +336,13 @@ public class LevelTests : Play
 		var move = One<Level1>().BusStopPsngr1.GetComponent<CharacterMove>();
 		var trigger = Scenes.Make("DoorTrigger").AddComponent<BusDoorTriggerOnly>();
 		trigger.objCharactermove = move;
+		move.enabled = true;
+		Run(3);
 		Enter(trigger.gameObject, Tagged("Passenger"));
 		Assert.NotEqual(3, move.counter);
 		Enter(trigger.gameObject, Tagged("DropPoint1"));
+		Assert.Equal(3, move.counter);
+		Run(1);
 		Assert.Equal(3, move.counter);
 	}
 

@@ -105,6 +105,16 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Engine.time + time, frame = Engine.frame, order = Engine.order++ });
 		}
 
+		public bool IsInvoking(string methodName)
+		{
+			return Engine.invokes.Exists(i => i.target == this && i.method == methodName);
+		}
+
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName);
+		}
+
 		public void StartCoroutine(IEnumerator routine)
 		{
 			Engine.Resume(new Engine.Routine { owner = this, body = routine });

@@ -109,6 +109,11 @@ namespace UnityEngine
 			Values[key] = value;
 		}
 
+		public static bool HasKey(string key)
+		{
+			return Values.ContainsKey(key);
+		}
+
 		public static void DeleteAll()
 		{
 			Values.Clear();
