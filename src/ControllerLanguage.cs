@@ -254,12 +254,13 @@ public class ControllerLanguage : MonoBehaviour {
 	public static SystemLanguage SL;
 
 	/// <summary>
-	/// Awake runs before Start, so Start always reads the "Chinese" key that is written here. The
-	/// key is rewritten from the device language on every Awake. A choice made with the language
-	/// buttons therefore lasts only until the next Awake of this component.
+	/// Awake runs before Start, so Start always reads the "Chinese" key. The key is set from the
+	/// device language only while none is saved, so a choice made with the language buttons lasts.
 	/// </summary>
 	void Awake () {
 		SL = Application.systemLanguage;
+		if (PlayerPrefs.HasKey ("Chinese"))
+			return;
 
         // All three Chinese variants share one set of Chinese sprites. Any other system language
         // gets English.

@@ -91,7 +91,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void SystemLanguagePicksChineseOrEnglish()
+	public void SystemLanguagePicksChineseOrEnglishUntilOneIsChosen()
 	{
 		var culture = CultureInfo.CurrentUICulture;
 		try
@@ -101,6 +101,11 @@ public class MenuTests : Play
 			var language = menu.objControllerLanugageClass;
 			Assert.Equal(1, PlayerPrefs.GetInt("Chinese"));
 			Assert.Same(language.spriteImagePlayChinese, Sprite(language.gobjBtnPlay));
+			language.BtnUKEnglish();
+			language = Menu().objControllerLanugageClass;
+			Assert.Equal(0, PlayerPrefs.GetInt("Chinese"));
+			Assert.Same(language.spriteImagePlayEnglish, Sprite(language.gobjBtnPlay));
+			PlayerPrefs.DeleteAll();
 			CultureInfo.CurrentUICulture = new CultureInfo("en-GB");
 			language = Menu().objControllerLanugageClass;
 			Assert.Equal(0, PlayerPrefs.GetInt("Chinese"));
