@@ -319,20 +319,26 @@ public class BusDoorsAnimation : MonoBehaviour
                     CameraReverseGear.enabled = true;
                     CameraBackView.enabled = true;
                     GObjBackMirror.SetActive(true);
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = false;
+                    }
                 }
             }
             else
             {
                 // When boolMultiCamera is true the driver view owns the screen, so this branch
-                // must not switch back to MainCamera.
-                if (CameraReverseGear != null && CameraBackView != null && GObjBackMirror != null && boolMultiCamera == false)
+                // switches back to it rather than to MainCamera.
+                if (CameraReverseGear != null && CameraBackView != null && GObjBackMirror != null)
                 {
-                    MainCamera.enabled = true;
+                    MainCamera.enabled = boolMultiCamera == false;
                     CameraReverseGear.enabled = false;
                     CameraBackView.enabled = false;
                     GObjBackMirror.SetActive(false);
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = boolMultiCamera;
+                    }
                 }
             }
             GetComponent<AudioSource>().Stop();
@@ -647,7 +653,7 @@ public class BusDoorsAnimation : MonoBehaviour
             }
             // Keeps the doors shut while only part of the bus is inside the stop area.
             counter = 2;
-            MainCamera.enabled = true;
+            MainCamera.enabled = boolMultiCamera == false;
             BusStopCamera.enabled = false;
             BoolPassengerClone = false;
             BoolPassengerDropClone = false;

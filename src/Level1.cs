@@ -121,19 +121,23 @@ public class Level1 : MonoBehaviour {
 	/// </summary>
 	void Update(){
 		if(!BusStandColliderBool1 || !BusStandColliderBool2 || !BusStandColliderBool3 || !BusStandColliderBool4){
-			// The reverse camera wins over the chase camera. The chase camera is restored only
-			// when the driver view is off, so this does not undo MultiCameras.
+			// The reverse camera wins over the chase camera. Out of reverse, the view chosen in
+			// MultiCameras (chase or driver) is restored.
 			if(GameCtrlr.BoolReverseCamera){
 				if(CameraReverseGear!=null){
 					MainCamera.enabled=false;
 					CameraReverseGear.enabled=true;
-					CameraDriver.enabled=false;
+					if(CameraDriver!=null){
+						CameraDriver.enabled=false;
+					}
 				}
 			}else{
-				if(CameraReverseGear!=null && !BoolMultiCamera){
-					MainCamera.enabled=true;
+				if(CameraReverseGear!=null){
+					MainCamera.enabled=!BoolMultiCamera;
 					CameraReverseGear.enabled=false;
-					CameraDriver.enabled=false;
+					if(CameraDriver!=null){
+						CameraDriver.enabled=BoolMultiCamera;
+					}
 				}
 			}
 			GetComponent<AudioSource>().Stop();
@@ -188,7 +192,8 @@ public class Level1 : MonoBehaviour {
 			BusStandColliderBool4 = true;
 		}
 		// The door opens only when the last of the four triggers is entered. Any earlier entry
-		// falls to the else branch and keeps the doors closed and the main camera on.
+		// falls to the else branch and keeps the doors closed and the main camera on, unless the
+		// driver view is on.
 		if (BusStandColliderBool1 && BusStandColliderBool2 && BusStandColliderBool3 && BusStandColliderBool4) {
 		GameObject.Find("PakBus/BusDoor").GetComponent<BoxCollider> ().enabled = true;
 		if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4") {
@@ -226,7 +231,7 @@ public class Level1 : MonoBehaviour {
 			BusStopCamera.enabled = true;
 		} else {
 			counter = 2;
-			MainCamera.enabled = true;
+			MainCamera.enabled = !BoolMultiCamera;
 			BusStopCamera.enabled = false;
 		}
 

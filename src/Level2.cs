@@ -187,15 +187,20 @@ public class Level2 : MonoBehaviour
 				if (CameraReverseGear != null) {
 					MainCamera.enabled = false;
 					CameraReverseGear.enabled = true;
-					CameraDriver.enabled = false;
+					if (CameraDriver != null) {
+						CameraDriver.enabled = false;
+					}
 				}
 			}
 
-			else if(CameraReverseGear != null && !BoolMultiCamera)
+			// Out of reverse, the view chosen in MultiCameras (chase or driver) is restored.
+			else if(CameraReverseGear != null)
 			{
-				MainCamera.enabled = true;
+				MainCamera.enabled = !BoolMultiCamera;
 				CameraReverseGear.enabled = false;
-				CameraDriver.enabled = false;
+				if (CameraDriver != null) {
+					CameraDriver.enabled = BoolMultiCamera;
+				}
 			}
 
 			GetComponent<AudioSource>().Stop();
@@ -337,10 +342,10 @@ public class Level2 : MonoBehaviour
 			BusStopCamera.enabled = true;
 
 		} else {
-			// When fewer than four triggers are inside, the main camera is forced back and counter
-			// is set to 2, which drives the close animations in Update.
+			// When fewer than four triggers are inside, the main camera (unless the driver view is
+			// on) is forced back and counter is set to 2, which drives the close animations in Update.
 			counter = 2;
-			MainCamera.enabled = true;
+			MainCamera.enabled = !BoolMultiCamera;
 			BusStopCamera.enabled = false;
 		}
 

@@ -102,22 +102,29 @@ public class Level3 : MonoBehaviour
         // stopped, so a door sound only survives while all four flags hold.
         if (!BusStandColliderBool1 || !BusStandColliderBool2 || !BusStandColliderBool3 || !BusStandColliderBool4)
         {
-            // The reverse view takes priority over the driver view; with CameraReverseGear
-            // unassigned neither branch touches the cameras, so the current view is kept.
+            // The reverse view takes priority over the driver view, and out of reverse the view
+            // chosen in MultiCameras is restored; with CameraReverseGear unassigned neither branch
+            // touches the cameras, so the current view is kept.
             if (GameCtrlr.BoolReverseCamera)
             {
                 if (CameraReverseGear != null)
                 {
                     MainCamera.enabled = false;
                     CameraReverseGear.enabled = true;
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = false;
+                    }
                 }
             }
-            else if (CameraReverseGear != null && !BoolMultiCamera)
+            else if (CameraReverseGear != null)
             {
-                MainCamera.enabled = true;
+                MainCamera.enabled = !BoolMultiCamera;
                 CameraReverseGear.enabled = false;
-                CameraDriver.enabled = false;
+                if (CameraDriver != null)
+                {
+                    CameraDriver.enabled = BoolMultiCamera;
+                }
             }
             GetComponent<AudioSource>().Stop();
             counter = 2;
@@ -250,10 +257,10 @@ public class Level3 : MonoBehaviour
 
 
             // Entering a marker while the others are still missing forces doors shut and the main
-            // view back.
+            // view back, unless the driver view is on.
             counter = 2;
 
-            MainCamera.enabled = true;
+            MainCamera.enabled = !BoolMultiCamera;
             BusStopCamera.enabled = false; ;
 
 

@@ -106,8 +106,8 @@ public class Level4 : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// The camera choice only applies while driving. The reverse camera takes priority, and the
-	/// follow camera is restored only when the driver view is off.
+	/// The camera choice only applies while driving. The reverse camera takes priority; out of
+	/// reverse the driver view is restored while it is on, else the follow camera.
 	/// </summary>
 	void Update () {
 		// Parked means all four stop triggers are occupied at once; if any one is missing, the bus
@@ -118,15 +118,17 @@ public class Level4 : MonoBehaviour {
 				if (CameraReverseGear != null) {
 					MainCamera.enabled = false;
 					CameraReverseGear.enabled = true;
-					CameraDriver.enabled = false;
+					if (CameraDriver != null) {
+						CameraDriver.enabled = false;
+					}
 				}
 
 
 			} else if (CameraReverseGear != null) {
-				if (!BoolMultiCamera) {
-					MainCamera.enabled = true;
-					CameraReverseGear.enabled = false;
-					CameraDriver.enabled = false;
+				MainCamera.enabled = !BoolMultiCamera;
+				CameraReverseGear.enabled = false;
+				if (CameraDriver != null) {
+					CameraDriver.enabled = BoolMultiCamera;
 				}
 
 			}
@@ -232,7 +234,7 @@ public class Level4 : MonoBehaviour {
 			BusStopCamera.enabled = true;
 		} else {
 			counter = 2;
-			MainCamera.enabled = true;
+			MainCamera.enabled = !BoolMultiCamera;
 			BusStopCamera.enabled = false;
 		}
 		// The last boarding passenger reaching the bus ends the pick stage. StopCounter moves to 2

@@ -97,18 +97,24 @@ public class Level5 : MonoBehaviour
                 {
                     MainCamera.enabled = false;
                     CameraReverseGear.enabled = true;
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = false;
+                    }
                 }
             }
             else
             {
-                // BoolMultiCamera stops this branch from forcing the main camera back on while the
-                // driver view is active.
-                if(CameraReverseGear!=null && !BoolMultiCamera)
+                // Out of reverse, BoolMultiCamera picks the view to restore: the driver view while
+                // it is active, else the main camera.
+                if(CameraReverseGear!=null)
                 {
-                    MainCamera.enabled = true;
+                    MainCamera.enabled = !BoolMultiCamera;
                     CameraReverseGear.enabled = false;
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = BoolMultiCamera;
+                    }
                 }
             }
             GetComponent<AudioSource>().Stop();
@@ -220,9 +226,9 @@ public class Level5 : MonoBehaviour
         else
         {
             // Touching any trigger while the four flags are not all set forces the closed pose and
-            // the main camera. This also happens for the passenger tags.
+            // the main camera, unless the driver view is on. This also happens for the passenger tags.
             counter = 2;
-            MainCamera.enabled = true;
+            MainCamera.enabled = !BoolMultiCamera;
             BusStopCamera.enabled = false;
         }
         // This tag marks the end of boarding. It advances StopCounter to 2, so the next full stop

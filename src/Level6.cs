@@ -129,14 +129,21 @@ public class Level6 : MonoBehaviour
                 {
                     MainCamera.enabled = false;
                     CameraReverseGear.enabled = true;
-                    CameraDriver.enabled = false;
+                    if (CameraDriver != null)
+                    {
+                        CameraDriver.enabled = false;
+                    }
                 }
             }
-            else if (CameraReverseGear != null && BoolMultiCamera == false)
+            // Out of reverse, the view chosen in MultiCameras (main or driver) is restored.
+            else if (CameraReverseGear != null)
             {
-                MainCamera.enabled = true;
+                MainCamera.enabled = BoolMultiCamera == false;
                 CameraReverseGear.enabled = false;
-                CameraDriver.enabled = false;
+                if (CameraDriver != null)
+                {
+                    CameraDriver.enabled = BoolMultiCamera;
+                }
             }
 
             GetComponent<AudioSource>().Stop();
@@ -261,7 +268,7 @@ public class Level6 : MonoBehaviour
         else
         {
             counter = 2;
-            MainCamera.enabled = true;
+            MainCamera.enabled = BoolMultiCamera == false;
             BusStopCamera.enabled = false;
 
         }

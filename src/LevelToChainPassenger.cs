@@ -59,8 +59,8 @@ public class LevelToChainPassenger : MonoBehaviour
     public Camera CameraReverseGear;
     public Camera CameraDriver;
     /// <summary>
-    /// While true, Update's not-at-stop branch leaves the cameras alone, so the driver camera
-    /// chosen in MultiCameras is not switched back each frame.
+    /// While true, Update's not-at-stop branch keeps the driver camera chosen in MultiCameras on
+    /// instead of the main camera.
     /// </summary>
     private bool boolMultiCamera=false;
 
@@ -163,19 +163,21 @@ public class LevelToChainPassenger : MonoBehaviour
                             MainCamera.enabled = false;
                             CameraReverseGear.enabled = true;
 
-                            CameraDriver.enabled = false;
+                            if (CameraDriver != null)
+                                CameraDriver.enabled = false;
                         }
                     }
                     else
                     {
-                        // Skipped while the driver camera is active, so it is not overridden by
-                        // the main camera.
-                        if (CameraReverseGear != null && !boolMultiCamera)
+                        // Restores the view chosen in MultiCameras: the driver camera while it is
+                        // active, else the main camera.
+                        if (CameraReverseGear != null)
                         {
-                            MainCamera.enabled = true;
+                            MainCamera.enabled = !boolMultiCamera;
                             CameraReverseGear.enabled = false;
 
-                            CameraDriver.enabled = false;
+                            if (CameraDriver != null)
+                                CameraDriver.enabled = boolMultiCamera;
                         }
                     }
                        
@@ -318,7 +320,7 @@ public class LevelToChainPassenger : MonoBehaviour
         {
             counter = 2;
 
-            MainCamera.enabled = true;
+            MainCamera.enabled = !boolMultiCamera;
 
             BusStopCamera.enabled = false;
 

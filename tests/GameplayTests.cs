@@ -18,7 +18,7 @@ public class GameplayTests : Play
 
 	/// <summary>The player bus of the tow and race levels: PakBus with LevelToChainPassenger, its
 	/// hidden references assigned, the HUD and a drop-off stop at z 300.</summary>
-	static LevelToChainPassenger TowBus(GameObject canvas)
+	internal static LevelToChainPassenger TowBus(GameObject canvas)
 	{
 		var bus = Scenes.PlayerBus();
 		var level = bus.AddComponent<LevelToChainPassenger>();

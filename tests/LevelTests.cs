@@ -1,5 +1,6 @@
 // Pick-up / drop-off jobs G1 (Level1-Level6) and G2 (BusDoorsAnimation's route with the passenger
 // helpers), played by parking in the stops' markers and delivering the passengers' contacts.
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -238,6 +239,49 @@ public class LevelTests : Play
 		Scenes.Park(bus, "BusPark-");
 		Host.Step(0.1f);
 		Assert.True(hud.LevelCompleteDialogue.activeSelf);
+	}
+
+	[Fact]
+	public void LeavingReverseGivesBackTheDriverViewWithOrWithoutADriverCamera()
+	{
+		var levels = new (int scene, Func<MonoBehaviour> build)[]
+		{
+			(2, () => Scenes.BuildLevel<Level1>("BusStopPsngr", 5, "BusStop2Psngr", 5)),
+			(9, () => Scenes.BuildLevel<Level2>("BusStop2Psngr", 4, "BusStop3DropPsngr", 4)),
+			(3, () => Scenes.BuildLevel<Level3>("BusStop3PsngrPick", 3, "BusStop4DropPsngr", 3)),
+			(4, () => Scenes.BuildLevel<Level4>("BusStop4PsngrPick", 4, "BusStop6DropPsngr", 4)),
+			(6, () => Scenes.BuildLevel<Level5>("BusStop5PsngrPick", 3, "BusStop3DropPsngr", 3)),
+			(5, () => Scenes.BuildLevel<Level6>("BusStop6PsngrPick", 3, "BusStop8DropPsngr", 3)),
+			(17, () => GameplayTests.TowBus(Scenes.Make("Canvas"))),
+		};
+		foreach (var (scene, build) in levels)
+		{
+			dynamic level = null;
+			Host.RegisterScene(scene, null, () => level = build());
+			Load(scene);
+			DriverViewComesBack(level);
+		}
+		DriverViewComesBack(Route(1));
+	}
+
+	static void DriverViewComesBack(dynamic level)
+	{
+		Camera main = level.MainCamera, reverse = level.CameraReverseGear, driver = level.CameraDriver;
+		level.MultiCameras();
+		level.GameCtrlr.BoolReverseCamera = true;
+		Host.Step(0.1f);
+		Assert.True(reverse.enabled && !driver.enabled && !main.enabled);
+		level.GameCtrlr.BoolReverseCamera = false;
+		Host.Step(0.1f);
+		Assert.True(driver.enabled && !reverse.enabled && !main.enabled, level.GetType().Name);
+		level.MultiCameras();
+		level.CameraDriver = null;
+		level.GameCtrlr.BoolReverseCamera = true;
+		Host.Step(0.1f);
+		Assert.True(reverse.enabled && !main.enabled);
+		level.GameCtrlr.BoolReverseCamera = false;
+		Host.Step(0.1f);
+		Assert.True(main.enabled && !reverse.enabled);
 	}
 
 	[Fact]
