@@ -409,6 +409,12 @@ public class BusDoorsAnimation : MonoBehaviour
         {
             BusStandColliderBool4 = true;
         }
+        // Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+        // the flags just set.
+        if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4")
+        {
+            CancelInvoke("CloseDoor");
+        }
 
         // This block runs on every trigger entry while all four flags are true, including the
         // entry that completed the set, so the door and passenger actions below can repeat if

@@ -191,6 +191,11 @@ public class Level1 : MonoBehaviour {
 		if (other.gameObject.tag == "DoorOpeningCollider4") {
 			BusStandColliderBool4 = true;
 		}
+		// Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+		// the flags just set.
+		if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4") {
+			CancelInvoke ("CloseDoor");
+		}
 		// The door opens only when the last of the four triggers is entered. Any earlier entry
 		// falls to the else branch and keeps the doors closed and the main camera on, unless the
 		// driver view is on.

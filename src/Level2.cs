@@ -266,6 +266,11 @@ public class Level2 : MonoBehaviour
 		if (other.gameObject.tag == "DoorOpeningCollider4") {
 			BusStandColliderBool4 = true;
 		}
+		// Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+		// the flags just set.
+		if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4") {
+			CancelInvoke ("CloseDoor");
+		}
 
 
 		// The doors open only once the last of the four stop triggers is entered, so the bus must

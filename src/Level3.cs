@@ -200,6 +200,12 @@ public class Level3 : MonoBehaviour
         {
             BusStandColliderBool4 = true;
         }
+        // Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+        // the flags just set.
+        if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4")
+        {
+            CancelInvoke("CloseDoor");
+        }
         // This block runs again for every later trigger entered while parked, so OpenDoor may be
         // invoked more than once; DoorSoundBool keeps the air sound to one play until CloseDoor
         // resets it.

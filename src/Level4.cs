@@ -188,6 +188,11 @@ public class Level4 : MonoBehaviour {
 		if (other.gameObject.tag == "DoorOpeningCollider4") {
 			BusStandColliderBool4 = true;
 		}
+		// Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+		// the flags just set.
+		if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4") {
+			CancelInvoke ("CloseDoor");
+		}
 
 		// This is only checked on an enter event, so the door opens on whichever of the four
 		// triggers is entered last. The one-sided else below also closes the doors after any other

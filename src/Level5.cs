@@ -177,6 +177,12 @@ public class Level5 : MonoBehaviour
         {
             BusStandColliderBool4 = true;
         }
+        // Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+        // the flags just set.
+        if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4")
+        {
+            CancelInvoke("CloseDoor");
+        }
         // All four door colliders must overlap at once, so the bus has to stand fully inside the
         // stop before anything happens; entering a single trigger only falls through to the else
         // branch.

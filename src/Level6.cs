@@ -214,6 +214,12 @@ public class Level6 : MonoBehaviour
         {
             BusStandColliderBool4 = true;
         }
+        // Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+        // the flags just set.
+        if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4")
+        {
+            CancelInvoke("CloseDoor");
+        }
 
 
         // Doors open only when all four stand flags are set, which means the bus sits fully inside

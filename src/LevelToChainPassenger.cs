@@ -256,6 +256,12 @@ public class LevelToChainPassenger : MonoBehaviour
         {
             BusStandColliderBool4 = true;
         }
+        // Back on a marker within a second of leaving them all: the pending CloseDoor would clear
+        // the flags just set.
+        if (other.gameObject.tag == "DoorOpeningCollider" || other.gameObject.tag == "DoorOpeningCollider2" || other.gameObject.tag == "DoorOpeningCollider3" || other.gameObject.tag == "DoorOpeningCollider4")
+        {
+            CancelInvoke("CloseDoor");
+        }
 
         // This is checked after every trigger entry. The else branch also runs for unrelated tags
         // such as LastPassenger, resetting the doors and camera whenever any tag is entered while

@@ -41,8 +41,11 @@ public class GameplayTests : Play
 
 	static void DropOffCompletes(LevelToChainPassenger level)
 	{
+		Scenes.Park(level.gameObject, "DropStop", 2);
+		foreach (var i in new[] { 1, 2 })
+			Exit(level.gameObject, GameObject.Find("DropStop" + i));
 		Scenes.Park(level.gameObject, "DropStop");
-		Run(1);
+		Run(1.5f);
 		Assert.True(level.anim.GetBool("LOpen"));
 		Exit(level.gameObject, Tagged("LastDropPassenger"));
 		Run(3.4f);

@@ -42,6 +42,8 @@ public class LevelTests : Play
 		Run(1);
 		Assert.False(doors.GetBool("LOpen"));
 		Assert.DoesNotContain(boarding, Walking);
+		for (int i = 1; i <= 3; i++)
+			Exit(bus, GameObject.Find("PickUpStop" + i));
 		Scenes.Park(bus, "PickUpStop");
 		Host.Step(0.45f);
 		Host.Step(0.01f);
@@ -53,6 +55,7 @@ public class LevelTests : Play
 		Assert.True(boarding.All(Walking));
 		Scenes.Walk(boarding, GameObject.Find("DropPoint1Stop1"));
 		Assert.True(boarding.All(p => p.transform.position == p.GetComponent<CharacterMove>().Target2.position));
+		Assert.True(doors.GetBool("LOpen"));
 
 		Enter(bus, boarding.Last());
 		Run(1.1f);
@@ -212,12 +215,15 @@ public class LevelTests : Play
 			(3, new[] { "PickPassenger4A1", "PickPassenger4A3" }, "LastPickPassengerStop4", false),
 			(1, new[] { "DropPassenger2A1", "DropPassenger2A3" }, "LastDropPassengerStop2", true),
 		};
+		Scenes.Park(bus, "RouteStop0-", 2);
+		foreach (var i in new[] { 1, 2 })
+			Exit(bus, GameObject.Find("RouteStop0-" + i));
 		foreach (var (marker, walkers, end, onExit) in steps)
 		{
 			for (int k = 0; k < 8; k++)
 				Assert.Equal(k == marker, route.ArrayBusStops[k].activeSelf);
 			Scenes.Park(bus, "RouteStop" + marker + "-");
-			Run(0.6f);
+			Run(1.1f);
 			Assert.True(route.anim.GetBool("LOpen"));
 			Assert.True(bus.GetComponent<Rigidbody>().isKinematic);
 			Assert.False(route.AcceleratorButton.GetComponent<Button>().interactable);
