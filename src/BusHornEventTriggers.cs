@@ -22,9 +22,9 @@ public class BusHornEventTriggers : MonoBehaviour
 	void Update ()
 	{
 		if (BoolHornActive) {
-			// While the button is held this spawns a new one-shot horn clip every frame, so the
-			// clip restarts layered each frame.
+			// One horn clip per press; holding the button does not start it again every frame.
 			AudioSource.PlayClipAtPoint (HornSound, transform.position, 1);
+			BoolHornActive = false;
 		} else {
 
 		}

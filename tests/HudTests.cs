@@ -312,7 +312,7 @@ public class HudTests : Play
 	}
 
 	[Fact]
-	public void HornCountsAHonkAndSoundsEachFrameUntilReleased()
+	public void HornCountsAHonkAndSoundsOncePerPress()
 	{
 		Level();
 		var horn = Scenes.Make("Horn").AddComponent<BusHornEventTriggers>();
@@ -321,14 +321,11 @@ public class HudTests : Play
 		BusHornEventTriggers.IntCowMove = 0;
 		horn.BtnHornPointerDown();
 		Assert.Equal(1, BusHornEventTriggers.IntCowMove);
-		for (int frame = 0; frame < 3; frame++)
-		{
-			Host.Step(0.1f);
-			Assert.Same(horn.HornSound, GameObject.Find("One shot audio").GetComponent<AudioSource>().clip);
-		}
-		horn.BtnHornPointerUp();
+		Host.Step(0.1f);
+		Assert.Same(horn.HornSound, GameObject.Find("One shot audio").GetComponent<AudioSource>().clip);
 		Host.Step(0.1f);
 		Assert.Null(GameObject.Find("One shot audio"));
+		horn.BtnHornPointerUp();
 	}
 
 	[Fact]
