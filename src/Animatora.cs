@@ -30,9 +30,10 @@ public class Animatora : MonoBehaviour {
 						transform.position = Vector3.MoveTowards (transform.position, Target1.position, step);
 
 		
-						// Turn gradually toward the target, then keep only yaw so the walker stays
-						// upright.
-						_me.rotation = Quaternion.Slerp (_me.rotation, Quaternion.LookRotation (Target1.position - _me.position), Time.deltaTime * 9);
+						// Turn gradually toward the target (the heading is kept on arrival), then keep
+						// only yaw so the walker stays upright.
+						if (transform.position != Target1.position)
+							_me.rotation = Quaternion.Slerp (_me.rotation, Quaternion.LookRotation (Target1.position - _me.position), Time.deltaTime * 9);
 		
 						_me.eulerAngles = new Vector3 (0, _me.eulerAngles.y, 0);
 

@@ -1401,12 +1401,13 @@ public class GameController : MonoBehaviour
 			
 			RewindManager.StartRewind();
 			// A rewind started here stops by itself after 3 seconds of scaled time. Pressing again
-			// during a rewind stops it at once.
+			// during a rewind stops it at once, in place of the timed stop.
 			Invoke("StopRewinding",3);
 		}
 		else 
 		{
-			RewindManager.StopRewind();
+			CancelInvoke("StopRewinding");
+			StopRewinding();
 			
 		}
 		

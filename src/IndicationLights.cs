@@ -70,7 +70,7 @@ public class IndicationLights : MonoBehaviour {
 		imageLeftIndicator.sprite = myFirstLeftImage;
 		//for right signal button
 		imageRightIndicator = GameObject.Find("ButtonRightIndication").GetComponent<Image>();
-		imageLeftIndicator.sprite = myFirstLeftImage ;
+		imageRightIndicator.sprite = FirstRightImage ;
 		
 	}
 	

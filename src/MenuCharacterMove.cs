@@ -39,7 +39,10 @@ public class MenuCharacterMove : MonoBehaviour {
 
 			transform.position = Vector3.MoveTowards (transform.position, Target1.position, step);
 
-			_me.rotation = Quaternion.Slerp (_me.rotation, Quaternion.LookRotation (Target1.position - _me.position), Time.deltaTime * 9f);
+			// At Target1 there is no direction to look along, so the heading is kept.
+			if (transform.position != Target1.position) {
+				_me.rotation = Quaternion.Slerp (_me.rotation, Quaternion.LookRotation (Target1.position - _me.position), Time.deltaTime * 9f);
+			}
 			// Keeps only the yaw so the character stays upright when Target1 is higher or lower.
 			_me.eulerAngles = new Vector3 (0, _me.eulerAngles.y, 0);
 		}

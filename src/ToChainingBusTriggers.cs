@@ -210,13 +210,18 @@ public class ToChainingBusTriggers : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other)
 	{
+		// eulerAngles.y lies in the range 0 to 360, so the yaw is turned by a full circle when the
+		// window crosses 0 (val1 below 0 or val2 above 360).
+		float yaw=this.gameObject.transform.eulerAngles.y;
+		if(yaw>val2)
+			yaw=yaw-360;
+		if(yaw<val1)
+			yaw=yaw+360;
 		if(other.gameObject.tag == "ToChainingBus1")
 		{
-			// eulerAngles.y lies in the range 0 to 360, so a window that crosses 0 (val1 below 0
-			// or val2 above 360) can never match on that side.
-			if(this.gameObject.transform.eulerAngles.y>val1)
+			if(yaw>val1)
 			{
-				if(this.gameObject.transform.eulerAngles.y<val2)
+				if(yaw<val2)
 				{
 					BoolMakeToChainBus1=true;
 				}
@@ -224,9 +229,9 @@ public class ToChainingBusTriggers : MonoBehaviour {
 		}
 		if(other.gameObject.tag == "ToChainingBus2")
 		{
-			if(this.gameObject.transform.eulerAngles.y>val1)
+			if(yaw>val1)
 			{
-				if(this.gameObject.transform.eulerAngles.y<val2)
+				if(yaw<val2)
 				{
 					BoolMakeToChainBus2=true;
 				}
@@ -234,9 +239,9 @@ public class ToChainingBusTriggers : MonoBehaviour {
 		}
 		if(other.gameObject.tag == "ToChainingBus3")
 		{
-			if(this.gameObject.transform.eulerAngles.y>val1)
+			if(yaw>val1)
 			{
-				if(this.gameObject.transform.eulerAngles.y<val2)
+				if(yaw<val2)
 				{
 					BoolMakeToChainBus3=true;
 				}
