@@ -8,12 +8,12 @@ public class DestroyDroppingPassenger : MonoBehaviour {
 
     public GameObject DroppingPassenger;
     private float timer;
-    private bool SecondBool;
+    private bool DoorColliderOn;
     // Use this for initialization
     void Start()
     {
         timer = 0;
-        SecondBool = false;
+        DoorColliderOn = false;
     }
 
     // Update is called once per frame
@@ -24,8 +24,8 @@ public class DestroyDroppingPassenger : MonoBehaviour {
             timer += Time.deltaTime;
             if (timer > 0.1)
             {
-                SecondBool = !SecondBool;
-                if (SecondBool == true)
+                DoorColliderOn = !DoorColliderOn;
+                if (DoorColliderOn == true)
                 {
                     // The door is looked up by its hierarchy path on each toggle, so renaming
                     // PakBus or BusDoor breaks this.

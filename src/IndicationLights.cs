@@ -18,9 +18,9 @@ public class IndicationLights : MonoBehaviour {
 	bool BoolTEMPLeftIndicationLights;
 	bool BoolTEMP_DOUBLEIndicationLights;
 
-	bool FirstBool,SecondBool;
-	bool FirstRightBool,SecondRightBool;
-	bool FirstLeftBool,SecondLeftBool;
+	bool DoubleIndicatorsOn,DoubleIndicatorsLit;
+	bool RightIndicatorOn,RightIndicatorLit;
+	bool LeftIndicatorOn,LeftIndicatorLit;
 
 	float timer;
 	//for indicators button images
@@ -54,14 +54,14 @@ public class IndicationLights : MonoBehaviour {
 		
 
 
-		FirstBool = false;
-		SecondBool = false;
+		DoubleIndicatorsOn = false;
+		DoubleIndicatorsLit = false;
 
-		FirstLeftBool = false;
-		SecondLeftBool = false;
+		LeftIndicatorOn = false;
+		LeftIndicatorLit = false;
 
-		FirstRightBool = false;
-		SecondRightBool = false;
+		RightIndicatorOn = false;
+		RightIndicatorLit = false;
 
 		timer = 0;
 
@@ -78,7 +78,7 @@ public class IndicationLights : MonoBehaviour {
 	{
         // Enabling the source every frame is needed because it gets disabled whenever all
         // indicators are off.
-        if (FirstBool || FirstRightBool || FirstLeftBool)
+        if (DoubleIndicatorsOn || RightIndicatorOn || LeftIndicatorOn)
         {
             DoubleIndicatorsAudio.enabled = true;
             if (!DoubleIndicatorsAudio.isPlaying)
@@ -94,9 +94,9 @@ public class IndicationLights : MonoBehaviour {
 
         }
 
-		// Hazards take priority: while FirstBool is set the single-side flags are ignored and both
-		// sides blink together.
-		if (FirstBool) 
+		// Hazards take priority: while DoubleIndicatorsOn is set the single-side flags are ignored
+		// and both sides blink together.
+		if (DoubleIndicatorsOn) 
 		{
 			// One shared timer drives every mode, so each button press resets it to start a fresh
 			// 0.3 s phase.
@@ -104,9 +104,9 @@ public class IndicationLights : MonoBehaviour {
 			
 			if(timer>0.3)
 			{
-				SecondBool =! SecondBool;
+				DoubleIndicatorsLit =! DoubleIndicatorsLit;
 				
-				if(SecondBool)
+				if(DoubleIndicatorsLit)
 				{
 					LeftIndicationLightsObj.SetActive(true);
 					RightIndicationLightsObj.SetActive(true);
@@ -123,15 +123,15 @@ public class IndicationLights : MonoBehaviour {
 				timer = 0;
 			}
 		}
-		else if(!FirstBool)
+		else if(!DoubleIndicatorsOn)
 		{
-			if(FirstRightBool)
+			if(RightIndicatorOn)
 			{
 				timer += Time.deltaTime;
 				if(timer > 0.3)
 				{
-					SecondRightBool = !SecondRightBool;
-					if(SecondRightBool)
+					RightIndicatorLit = !RightIndicatorLit;
+					if(RightIndicatorLit)
 					{
 						RightIndicationLightsObj.SetActive(true);
 						imageRightIndicator.sprite = SecondRightImage;
@@ -150,13 +150,13 @@ public class IndicationLights : MonoBehaviour {
 				imageRightIndicator.sprite = FirstRightImage;
 			}
 			
-			if(FirstLeftBool)
+			if(LeftIndicatorOn)
 			{
 				timer += Time.deltaTime;
 				if(timer > 0.3)
 				{
-					SecondLeftBool = !SecondLeftBool;
-					if(SecondLeftBool)
+					LeftIndicatorLit = !LeftIndicatorLit;
+					if(LeftIndicatorLit)
 					{
 						LeftIndicationLightsObj.SetActive(true);
 						imageLeftIndicator.sprite = mySecondLeftImage;
@@ -187,24 +187,24 @@ public class IndicationLights : MonoBehaviour {
 	/// </summary>
 	public void DoubleIndications()
 	{
-		FirstBool = !FirstBool;
-		FirstRightBool = false;
-		FirstLeftBool = false;
+		DoubleIndicatorsOn = !DoubleIndicatorsOn;
+		RightIndicatorOn = false;
+		LeftIndicatorOn = false;
 		timer = 0;
 		
 	}
 	
 	public void RightIndication()
 	{
-		FirstRightBool = !FirstRightBool;
-		FirstLeftBool = false;
+		RightIndicatorOn = !RightIndicatorOn;
+		LeftIndicatorOn = false;
 		timer = 0;
 	}
 	
 	public void LeftIndication()
 	{
-		FirstLeftBool = !FirstLeftBool;
-		FirstRightBool = false;
+		LeftIndicatorOn = !LeftIndicatorOn;
+		RightIndicatorOn = false;
 		timer = 0;
 	}
 }
