@@ -24,11 +24,11 @@ public class ToChainingBusTriggers : MonoBehaviour {
 	public GameObject PassengerDropDestination;
 	public ToChainingBusController ObjClassToChainingBusController;
 	/// <summary>
-	/// val1 and val2 bound the yaw window, set to 20 degrees either side of the current static
-	/// bus's yaw; for a yaw of 90 the window is 70 to 110.
+	/// minYaw and maxYaw bound the yaw window, set to 20 degrees either side of the current
+	/// static bus's yaw; for a yaw of 90 the window is 70 to 110.
 	/// </summary>
-	private float val1;
-	private float val2;
+	private float minYaw;
+	private float maxYaw;
 	private float val3;
 	private float val4;
 	private int i;
@@ -62,11 +62,11 @@ public class ToChainingBusTriggers : MonoBehaviour {
 		{
 			// ArrayStaticBuses[0] is read unguarded, so the array must have at least one entry
 			// when the controller is set.
-			val1=this.ObjClassToChainingBusController.ArrayStaticBuses[i].transform.eulerAngles.y;
-			val1=val1-20;
+			minYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[i].transform.eulerAngles.y;
+			minYaw=minYaw-20;
 			
-			val2=this.ObjClassToChainingBusController.ArrayStaticBuses[i].transform.eulerAngles.y;
-			val2=val2+20;
+			maxYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[i].transform.eulerAngles.y;
+			maxYaw=maxYaw+20;
 		}
 		ToChainingBusTriggers.staticBoolMakeToChainBus = false;
 		BoolMakeToChainBus1 = false;
@@ -122,10 +122,10 @@ public class ToChainingBusTriggers : MonoBehaviour {
 				i=0;
 				// The yaw window is re-aimed at the next static bus, so the next hookup is judged
 				// against that bus's heading.
-				val1=this.ObjClassToChainingBusController.ArrayStaticBuses[1].transform.eulerAngles.y;
-				val1=val1-20;
-				val2=this.ObjClassToChainingBusController.ArrayStaticBuses[1].transform.eulerAngles.y;
-				val2=val2+20;
+				minYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[1].transform.eulerAngles.y;
+				minYaw=minYaw-20;
+				maxYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[1].transform.eulerAngles.y;
+				maxYaw=maxYaw+20;
 
 				this.Invoke("MethodUnChainSuccessfulMsgFalse",8);
 
@@ -164,11 +164,11 @@ public class ToChainingBusTriggers : MonoBehaviour {
 				}
 
 				i=0;
-				val1=this.ObjClassToChainingBusController.ArrayStaticBuses[2].transform.eulerAngles.y;
-				val1=val1-20;
+				minYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[2].transform.eulerAngles.y;
+				minYaw=minYaw-20;
 				
-				val2=this.ObjClassToChainingBusController.ArrayStaticBuses[2].transform.eulerAngles.y;
-				val2=val2+20;
+				maxYaw=this.ObjClassToChainingBusController.ArrayStaticBuses[2].transform.eulerAngles.y;
+				maxYaw=maxYaw+20;
 				this.Invoke("MethodUnChainSuccessfulMsgFalse",8);
 
 			}
@@ -211,17 +211,17 @@ public class ToChainingBusTriggers : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	{
 		// eulerAngles.y lies in the range 0 to 360, so the yaw is turned by a full circle when the
-		// window crosses 0 (val1 below 0 or val2 above 360).
+		// window crosses 0 (minYaw below 0 or maxYaw above 360).
 		float yaw=this.gameObject.transform.eulerAngles.y;
-		if(yaw>val2)
+		if(yaw>maxYaw)
 			yaw=yaw-360;
-		if(yaw<val1)
+		if(yaw<minYaw)
 			yaw=yaw+360;
 		if(other.gameObject.tag == "ToChainingBus1")
 		{
-			if(yaw>val1)
+			if(yaw>minYaw)
 			{
-				if(yaw<val2)
+				if(yaw<maxYaw)
 				{
 					BoolMakeToChainBus1=true;
 				}
@@ -229,9 +229,9 @@ public class ToChainingBusTriggers : MonoBehaviour {
 		}
 		if(other.gameObject.tag == "ToChainingBus2")
 		{
-			if(yaw>val1)
+			if(yaw>minYaw)
 			{
-				if(yaw<val2)
+				if(yaw<maxYaw)
 				{
 					BoolMakeToChainBus2=true;
 				}
@@ -239,9 +239,9 @@ public class ToChainingBusTriggers : MonoBehaviour {
 		}
 		if(other.gameObject.tag == "ToChainingBus3")
 		{
-			if(yaw>val1)
+			if(yaw>minYaw)
 			{
-				if(yaw<val2)
+				if(yaw<maxYaw)
 				{
 					BoolMakeToChainBus3=true;
 				}
