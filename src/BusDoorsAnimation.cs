@@ -126,9 +126,8 @@ public class BusDoorsAnimation : MonoBehaviour
         if (GObjPakBus != null)
         {
             // Turns the bus controller on at load; GetComponent returns null if PakBus has no
-            // RCCCarControllerV2, and the next line would then throw.
-            RCCCarControllerV2 BusControllerTemp = GObjPakBus.GetComponent<RCCCarControllerV2>();
-            BusControllerTemp.enabled = true;
+            // RCCCarControllerV2, and this line would then throw.
+            GObjPakBus.GetComponent<RCCCarControllerV2>().enabled = true;
         }
         
 

@@ -490,8 +490,7 @@ public class MainMenuScript : MonoBehaviour {
 
     public void BtnMore()
     {
-        string surl = "https://play.google.com/store/apps/developer?id=Example%20Studio&hl=en";
-        Application.OpenURL(surl);
+        Application.OpenURL("https://play.google.com/store/apps/developer?id=Example%20Studio&hl=en");
     }
     public void BtnShare()
     {
