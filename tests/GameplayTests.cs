@@ -1,5 +1,5 @@
-// Gameplay jobs G3-G9: traffic, tow, race, cows, crash check, passenger cry and water tiles, played
-// through the contacts and button presses a player would cause.
+// Gameplay: traffic, tow, race, cows, crash check, passenger cry and water tiles, played through the
+// contacts and button presses a player would cause.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,5 @@
-// In-level HUD jobs H1-H6: GameController, IndicationLights and BusHornEventTriggers in career
-// level 1 (scene 2) and in a few other scenes built with the same HUD.
+// In-level HUD: GameController, IndicationLights and BusHornEventTriggers in career level 1 (scene 2)
+// and in a few other scenes built with the same HUD.
 using System;
 using UnityEngine;
 using UnityEngine.Advertisements;

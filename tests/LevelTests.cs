@@ -1,5 +1,5 @@
-// Pick-up / drop-off jobs G1 (Level1-Level6) and G2 (BusDoorsAnimation's route with the passenger
-// helpers), played by parking in the stops' markers and delivering the passengers' contacts.
+// Pick-up / drop-off in Level1-Level6 and in BusDoorsAnimation's route with the passenger helpers,
+// played by parking in the stops' markers and delivering the passengers' contacts.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Main menu jobs M1-M8 (scene 0), driven through the menu's buttons with frames between.
+// Main menu (scene 0), driven through the menu's buttons with frames between.
 using System;
 using System.Globalization;
 using System.IO;
